@@ -1,0 +1,4 @@
+namespace GlobalPenFriends.Core.Application.DTOs;
+
+public record UserProfileViewDto(string Id, string DisplayName, string Country);
+public record SimilarProfileDto(string ProfileId, string DisplayName);

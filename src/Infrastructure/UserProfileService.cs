@@ -8,7 +8,7 @@ public class UserProfileService(ISessionManager session) : IUserProfileService
     private readonly Dictionary<string, UserProfileViewDto> profiles = [];
 
     public async Task<UserProfileViewDto?> GetCurrentUserProfileAsync() =>
-        await session.GetUserIdAsync() is string id ? profiles.GetValueOrDefault(id) : null;
+        await session.GetUserIdAsync() is string id ? await GetUserProfileAsync(id) : null;
 
     public async Task<UserProfileViewDto?> GetUserProfileAsync(string profileId) =>
         profiles.GetValueOrDefault(profileId);
